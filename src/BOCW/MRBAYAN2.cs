@@ -1,0 +1,16 @@
+using UnityEngine;
+using ModelReplacement;
+
+namespace BOCW
+{
+    public class MRBAYAN2 : BodyReplacementBase
+    {
+        protected override GameObject LoadAssetsAndReturnModel()
+        {
+            // The name must match an asset name in the bundle, and the bundle must already be
+            // loaded.
+            string str = "bayan2";
+            return Assets.MainAssetBundle.LoadAsset<GameObject>(str);
+        }
+    }
+}

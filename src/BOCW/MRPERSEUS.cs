@@ -1,0 +1,16 @@
+using UnityEngine;
+using ModelReplacement;
+
+namespace BOCW
+{
+    public class MRPERSEUS : BodyReplacementBase
+    {
+        protected override GameObject LoadAssetsAndReturnModel()
+        {
+            // The name must match an asset name in the bundle, and the bundle must already be
+            // loaded.
+            string str = "perseus";
+            return Assets.MainAssetBundle.LoadAsset<GameObject>(str);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using ModelReplacement;
+
+namespace BOCW
+{
+    public class MRSTONE : BodyReplacementBase
+    {
+        protected override GameObject LoadAssetsAndReturnModel()
+        {
+            // The name must match an asset name in the bundle, and the bundle must already be
+            // loaded.
+            string str = "stone";
+            return Assets.MainAssetBundle.LoadAsset<GameObject>(str);
+        }
+    }
+}
