@@ -28,15 +28,23 @@ namespace ModelReplacement
             suitReplacements[suitNameToReplace] = bodyReplacementType;
         }
 
-        // The game's part: a player puts on a suit. Gives null where the suit has no
-        // replacement and the player keeps their own model.
+        // The replacement for each suit that has none of its own.
+        private static Type defaultReplacement;
+
+        public static void RegisterModelReplacementDefault(Type bodyReplacementType)
+        {
+            defaultReplacement = bodyReplacementType;
+        }
+
+        // The game's part: a player puts on a suit. Gives null where neither the suit nor the
+        // default has a replacement, and the player keeps their own model.
         public static BodyReplacementBase PutOnSuit(string suitName)
         {
             if (!suitReplacements.TryGetValue(suitName, out var type))
             {
-                return null;
+                type = defaultReplacement;
             }
-            return (BodyReplacementBase)Activator.CreateInstance(type);
+            return type == null ? null : (BodyReplacementBase)Activator.CreateInstance(type);
         }
     }
 }

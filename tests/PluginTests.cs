@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reflection;
 using BOCW;
 using ModelReplacement;
@@ -23,6 +24,29 @@ namespace Tests
             Assert.Equal("bell", ModelReplacementAPI.PutOnSuit("Bell").Model.name);
             Assert.Equal("perseus", ModelReplacementAPI.PutOnSuit("Perseus").Model.name);
             Assert.Equal("stone", ModelReplacementAPI.PutOnSuit("Stone").Model.name);
+        }
+
+        // One test, in this order, since the stand-in keeps its registrations for the whole process.
+        [Fact]
+        public void EnableModelAsDefaultGivesAdlerToUnregisteredSuits()
+        {
+            var path = Path.Combine("BepInEx", "config", "lorrotor.coldwarports.cfg");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Delete(path);
+            LoadPlugin();
+            Assert.Null(ModelReplacementAPI.PutOnSuit("Orange suit"));
+
+            File.WriteAllText(path, "[Suits to Replace Settings]\nEnable Model as default = true\n");
+            try
+            {
+                LoadPlugin();
+                Assert.Equal("adler", ModelReplacementAPI.PutOnSuit("Orange suit").Model.name);
+                Assert.Equal("bell", ModelReplacementAPI.PutOnSuit("Bell").Model.name);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
     }
 }

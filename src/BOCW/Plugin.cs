@@ -40,6 +40,10 @@ namespace BOCW
             ModelReplacementAPI.RegisterSuitModelReplacement("Bell", typeof(MRBELL));
             ModelReplacementAPI.RegisterSuitModelReplacement("Perseus", typeof(MRPERSEUS));
             ModelReplacementAPI.RegisterSuitModelReplacement("Stone", typeof(MRSTONE));
+            if (enableModelAsDefault.Value)
+            {
+                ModelReplacementAPI.RegisterModelReplacementDefault(typeof(MRADLER));
+            }
 
             // Uses the same ID as the plugin attribute so the patches can be traced to this mod.
             var harmony = new Harmony("lorrotor.coldwarports");
