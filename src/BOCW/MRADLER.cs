@@ -9,8 +9,7 @@ namespace BOCW
         {
             // The name must match an asset name in the bundle, and the bundle must already be
             // loaded.
-            string str = "adler";
-            return Assets.MainAssetBundle.LoadAsset<GameObject>(str);
+            return Assets.MainAssetBundle.LoadAsset<GameObject>("adler");
         }
     }
 }
